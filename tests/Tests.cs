@@ -1,0 +1,36 @@
+using UnityEngine;
+using Xunit;
+
+public class Tests
+{
+    [Fact]
+    public void LightFlickersBetweenMinAndMax()
+    {
+        var lamp = new GameObject();
+        var light = lamp.AddComponent<Light>();
+        lamp.AddComponent<LightFlicker>();
+        lamp.SendMessage("Start");
+        lamp.SendMessage("Update");
+        float first = light.intensity;
+        Time.time += 1;
+        lamp.SendMessage("Update");
+        Assert.InRange(light.intensity, 1.2f, 2);
+        Assert.NotEqual(first, light.intensity);
+    }
+
+    [Theory]
+    [InlineData(0, false, false)]
+    [InlineData(1, true, false)]
+    [InlineData(2, true, true)]
+    public void QualityLevelTurnsEffectsOn(int level, bool vignettingOn, bool bloomOn)
+    {
+        var camera = new GameObject();
+        var vignetting = camera.AddComponent<Vignetting>();
+        var bloom = camera.AddComponent<Bloom>();
+        vignetting.enabled = bloom.enabled = false;
+        camera.AddComponent<PostProcessingSettings>();
+        QualitySettings.level = level;
+        camera.SendMessage("Start");
+        Assert.Equal((vignettingOn, bloomOn), (vignetting.enabled, bloom.enabled));
+    }
+}
