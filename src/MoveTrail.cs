@@ -34,7 +34,7 @@ public class MoveTrail : MonoBehaviour
         }
         else
         {
-            lastDist = Vector3.Distance(transform.position, targetPos);
+            lastDist = Vector3.Distance(nextPos, targetPos);
         }
         transform.Translate(Vector3.up * Time.deltaTime * moveSpeed);
         // Runs every frame, so removal happens at most one second after the trail starts moving.

@@ -18,6 +18,28 @@ public class Tests
         Assert.NotEqual(first, light.intensity);
     }
 
+    [Fact]
+    public void TrailMovesUpToItsTarget()
+    {
+        var obj = new GameObject();
+        var trail = obj.AddComponent<MoveTrail>();
+        var log = new System.IO.StringWriter();
+        System.Console.SetOut(log);
+        Time.time = 0;
+        Time.deltaTime = 0.1f;
+        obj.SendMessage("Update");
+        obj.SendMessage("OnDrawGizmos");
+        trail.targetPos = new Vector3(0, 50, 0);
+        obj.SendMessage("OnDrawGizmos");
+        Assert.Equal("DrawSphere <0, 50, 0> 0.1", log.ToString().Trim());
+        obj.SendMessage("Update");
+        obj.SendMessage("Update");
+        Assert.Equal(46, obj.transform.position.Y, 3);
+        Assert.Equal(1, obj.destroyTime);
+        obj.SendMessage("Update");
+        Assert.Equal(0, obj.destroyTime);
+    }
+
     [Theory]
     [InlineData(0, false, false)]
     [InlineData(1, true, false)]
